@@ -56,8 +56,7 @@ namespace FeedTheHamster.Screens
         }
 
         bool backBtn() {
-            localControl.loadModule(new Start(localControl));
-            return true;
+            return returnTo(1, 1);
         }
 
         bool vannish = true;
