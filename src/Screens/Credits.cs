@@ -24,7 +24,7 @@ namespace FeedTheHamster.Screens
        
         LocalControl localControl;
 
-        Sprite loseScreen;
+        Sprite creditsScreen;
 
         int count;
 
@@ -34,8 +34,8 @@ namespace FeedTheHamster.Screens
             // Registers this screen's back handler with the host, replacing the previous one.
             localControl.backFunction = backBtn;
                       
-            loseScreen = new Sprite(localControl.Content.Load<Texture2D>("menuImages/Credits"), 800, 480, 0, 0, 0, 0, 0, 0, 0, 0);
-            addChild(loseScreen);
+            creditsScreen = new Sprite(localControl.Content.Load<Texture2D>("menuImages/Credits"), 800, 480, 0, 0, 0, 0, 0, 0, 0, 0);
+            addChild(creditsScreen);
             // Touch listener is static on ScreenHandler, so returnTo must remove it before
             // switching screens.
             ScreenHandler.addEventListener(ScreenHandler.TouchEvent.TOUCH_PRESSED, returnTo);
